@@ -66,9 +66,9 @@ namespace SteganografiaCshirp
             if (save.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 textBoxForFile.Text = save.FileName.ToString();
-                pictureBoxImage.ImageLocation = textBoxForFile.Text;
 
                 bitmap.Save(textBoxForFile.Text);
+                pictureBoxImage.ImageLocation = textBoxForFile.Text;
                 textBoxMessage.Text = "";
             }
         }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SteganografiaCshirp;
 using Xunit;
@@ -12,10 +15,12 @@ public class Form1Tests : IDisposable
 {
     readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
     readonly Form1 form = new Form1();
+    bool pictureLoaded;
 
     public Form1Tests()
     {
         Directory.CreateDirectory(folder);
+        Find<PictureBox>("pictureBoxImage").LoadCompleted += (s, e) => pictureLoaded = true;
         form.Show();
     }
 
@@ -28,6 +33,53 @@ public class Form1Tests : IDisposable
     T Find<T>(string name) where T : Control
     {
         return (T)form.Controls[name];
+    }
+
+    // A small image with a colour that differs in every pixel, so any stray change shows.
+    string MakeImage(string name, int width, int height)
+    {
+        string path = Path.Combine(folder, name);
+        using (Bitmap bitmap = new Bitmap(width, height))
+        {
+            for (int i = 0; i < width; i++)
+                for (int j = 0; j < height; j++)
+                    bitmap.SetPixel(i, j, Color.FromArgb(10 * i + j, 20 + i, 30 + j));
+            bitmap.Save(path);
+        }
+        return path;
+    }
+
+    // The picture box loads its ImageLocation in the background: waits for it, then gives what it shows.
+    Size ShownImageSize()
+    {
+        for (int n = 0; !pictureLoaded && n < 250; n++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        return Find<PictureBox>("pictureBoxImage").Image.Size;
+    }
+
+    static IEnumerable<Control> AllControls(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+    }
+
+    // Answers the next file dialog from inside its modal loop: types the file name, then clicks the button.
+    void AnswerDialog(string fileName, string button)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+            if (dialog == null)
+                return;
+            timer.Stop();
+            if (fileName != null)
+                AllControls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = fileName;
+            AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+        };
+        timer.Start();
     }
 
     [Fact]
@@ -44,5 +96,86 @@ public class Form1Tests : IDisposable
         Find<TextBox>("textBoxForFile").Text = path;
         Find<Button>("buttonRead").PerformClick();
         Assert.Equal("Hi", Find<TextBox>("textBoxMessage").Text);
+    }
+
+    [Fact]
+    public void OpenFileShowsThePickedImageAndItsPath()
+    {
+        string path = MakeImage("open.png", 5, 4);
+        Find<TextBox>("textBoxMessage").Text = "old";
+        AnswerDialog(path, "Open");
+        Find<Button>("buttonOpenFile").PerformClick();
+        Assert.Equal(path, Find<TextBox>("textBoxForFile").Text);
+        Assert.Equal(new Size(5, 4), ShownImageSize());
+        Assert.Equal("", Find<TextBox>("textBoxMessage").Text);
+    }
+
+    [Fact]
+    public void WriteSavesHidesTheMessageAndShowsTheSavedImage()
+    {
+        string saved = Path.Combine(folder, "saved.png");
+        Find<TextBox>("textBoxForFile").Text = MakeImage("plain.png", 5, 4);
+        Find<TextBox>("textBoxMessage").Text = "Hi";
+        AnswerDialog(saved, "Save");
+        Find<Button>("buttonWrite").PerformClick();
+        Assert.Equal(saved, Find<TextBox>("textBoxForFile").Text);
+        Assert.Equal("", Find<TextBox>("textBoxMessage").Text);
+        Assert.Equal(new Size(5, 4), ShownImageSize());
+        using (Bitmap bitmap = new Bitmap(saved))
+        {
+            Assert.Equal((int)'H', (int)bitmap.GetPixel(0, 0).R);
+            Assert.Equal((int)'i', (int)bitmap.GetPixel(0, 1).R);
+            Assert.Equal(2, bitmap.GetPixel(4, 3).R);
+        }
+    }
+
+    [Fact]
+    public void WriteChangesOnlyTheRedOfColumnZeroAndOfTheLastPixel()
+    {
+        string plain = MakeImage("plain.png", 4, 5);
+        string saved = Path.Combine(folder, "saved.png");
+        Find<TextBox>("textBoxForFile").Text = plain;
+        Find<TextBox>("textBoxMessage").Text = "abc";
+        AnswerDialog(saved, "Save");
+        Find<Button>("buttonWrite").PerformClick();
+        using (Bitmap before = new Bitmap(plain))
+        using (Bitmap after = new Bitmap(saved))
+        {
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 5; j++)
+                {
+                    Color old = before.GetPixel(i, j);
+                    int red = i == 0 && j < 3 ? "abc"[j] : i == 3 && j == 4 ? 3 : old.R;
+                    Assert.Equal(Color.FromArgb(red, old.G, old.B), after.GetPixel(i, j));
+                }
+        }
+    }
+
+    [Fact]
+    public void CancelledSaveWritesNoFileAndKeepsTheMessage()
+    {
+        string plain = MakeImage("plain.png", 3, 3);
+        Find<TextBox>("textBoxForFile").Text = plain;
+        Find<TextBox>("textBoxMessage").Text = "Hi";
+        AnswerDialog(null, "Cancel");
+        Find<Button>("buttonWrite").PerformClick();
+        Assert.Equal(new[] { plain }, Directory.GetFiles(folder));
+        Assert.Equal(plain, Find<TextBox>("textBoxForFile").Text);
+        Assert.Equal("Hi", Find<TextBox>("textBoxMessage").Text);
+    }
+
+    [Fact]
+    public void ReadTurnsCodesAbove127IntoQuestionMarks()
+    {
+        string path = Path.Combine(folder, "high.png");
+        using (Bitmap bitmap = new Bitmap(2, 2))
+        {
+            bitmap.SetPixel(0, 0, Color.FromArgb(200, 0, 0));
+            bitmap.SetPixel(1, 1, Color.FromArgb(1, 0, 0));
+            bitmap.Save(path);
+        }
+        Find<TextBox>("textBoxForFile").Text = path;
+        Find<Button>("buttonRead").PerformClick();
+        Assert.Equal("?", Find<TextBox>("textBoxMessage").Text);
     }
 }
