@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -60,11 +59,6 @@ public class Form1Tests : IDisposable
         return Find<PictureBox>("pictureBoxImage").Image.Size;
     }
 
-    static IEnumerable<Control> AllControls(Control parent)
-    {
-        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
-    }
-
     // Answers the next file dialog from inside its modal loop: types the file name, then clicks the button.
     void AnswerDialog(string fileName, string button)
     {
@@ -76,26 +70,33 @@ public class Form1Tests : IDisposable
                 return;
             timer.Stop();
             if (fileName != null)
-                AllControls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = fileName;
-            AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = fileName;
+            dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         };
         timer.Start();
     }
 
-    [Fact]
-    public void ReadShowsTheHiddenMessage()
+    // Hides the given codes in column 0 of a new image, their count in the bottom-right pixel, and reads them.
+    string ReadHidden(params int[] codes)
     {
-        string path = Path.Combine(folder, "hi.png");
-        using (Bitmap bitmap = new Bitmap(3, 4))
+        string path = Path.Combine(folder, "hidden.png");
+        using (Bitmap bitmap = new Bitmap(3, codes.Length + 1))
         {
-            bitmap.SetPixel(0, 0, Color.FromArgb('H', 0, 0));
-            bitmap.SetPixel(0, 1, Color.FromArgb('i', 0, 0));
-            bitmap.SetPixel(2, 3, Color.FromArgb(2, 0, 0));
+            for (int j = 0; j < codes.Length; j++)
+                bitmap.SetPixel(0, j, Color.FromArgb(codes[j], 0, 0));
+            bitmap.SetPixel(2, codes.Length, Color.FromArgb(codes.Length, 0, 0));
             bitmap.Save(path);
         }
         Find<TextBox>("textBoxForFile").Text = path;
         Find<Button>("buttonRead").PerformClick();
-        Assert.Equal("Hi", Find<TextBox>("textBoxMessage").Text);
+        return Find<TextBox>("textBoxMessage").Text;
+    }
+
+    [Fact]
+    public void ReadShowsTheHiddenMessageWithCodesAbove127AsQuestionMarks()
+    {
+        Assert.Equal("Hi", ReadHidden('H', 'i'));
+        Assert.Equal("?", ReadHidden(200));
     }
 
     [Fact]
@@ -111,41 +112,25 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
-    public void WriteSavesHidesTheMessageAndShowsTheSavedImage()
+    public void WriteSavesAndShowsTheImageWithOnlyTheRedOfColumnZeroAndOfTheLastPixelChanged()
     {
+        string plain = MakeImage("plain.png", 5, 4);
         string saved = Path.Combine(folder, "saved.png");
-        Find<TextBox>("textBoxForFile").Text = MakeImage("plain.png", 5, 4);
+        Find<TextBox>("textBoxForFile").Text = plain;
         Find<TextBox>("textBoxMessage").Text = "Hi";
         AnswerDialog(saved, "Save");
         Find<Button>("buttonWrite").PerformClick();
         Assert.Equal(saved, Find<TextBox>("textBoxForFile").Text);
         Assert.Equal("", Find<TextBox>("textBoxMessage").Text);
         Assert.Equal(new Size(5, 4), ShownImageSize());
-        using (Bitmap bitmap = new Bitmap(saved))
-        {
-            Assert.Equal((int)'H', (int)bitmap.GetPixel(0, 0).R);
-            Assert.Equal((int)'i', (int)bitmap.GetPixel(0, 1).R);
-            Assert.Equal(2, bitmap.GetPixel(4, 3).R);
-        }
-    }
-
-    [Fact]
-    public void WriteChangesOnlyTheRedOfColumnZeroAndOfTheLastPixel()
-    {
-        string plain = MakeImage("plain.png", 4, 5);
-        string saved = Path.Combine(folder, "saved.png");
-        Find<TextBox>("textBoxForFile").Text = plain;
-        Find<TextBox>("textBoxMessage").Text = "abc";
-        AnswerDialog(saved, "Save");
-        Find<Button>("buttonWrite").PerformClick();
         using (Bitmap before = new Bitmap(plain))
         using (Bitmap after = new Bitmap(saved))
         {
-            for (int i = 0; i < 4; i++)
-                for (int j = 0; j < 5; j++)
+            for (int i = 0; i < 5; i++)
+                for (int j = 0; j < 4; j++)
                 {
                     Color old = before.GetPixel(i, j);
-                    int red = i == 0 && j < 3 ? "abc"[j] : i == 3 && j == 4 ? 3 : old.R;
+                    int red = i == 0 && j < 2 ? "Hi"[j] : i == 4 && j == 3 ? 2 : old.R;
                     Assert.Equal(Color.FromArgb(red, old.G, old.B), after.GetPixel(i, j));
                 }
         }
@@ -162,20 +147,5 @@ public class Form1Tests : IDisposable
         Assert.Equal(new[] { plain }, Directory.GetFiles(folder));
         Assert.Equal(plain, Find<TextBox>("textBoxForFile").Text);
         Assert.Equal("Hi", Find<TextBox>("textBoxMessage").Text);
-    }
-
-    [Fact]
-    public void ReadTurnsCodesAbove127IntoQuestionMarks()
-    {
-        string path = Path.Combine(folder, "high.png");
-        using (Bitmap bitmap = new Bitmap(2, 2))
-        {
-            bitmap.SetPixel(0, 0, Color.FromArgb(200, 0, 0));
-            bitmap.SetPixel(1, 1, Color.FromArgb(1, 0, 0));
-            bitmap.Save(path);
-        }
-        Find<TextBox>("textBoxForFile").Text = path;
-        Find<Button>("buttonRead").PerformClick();
-        Assert.Equal("?", Find<TextBox>("textBoxMessage").Text);
     }
 }
