@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
@@ -27,7 +28,22 @@ namespace SteganografiaCshirp
         }
         private void buttonWrite_Click(object sender, EventArgs e)
         {
-            Bitmap bitmap = new Bitmap(textBoxForFile.Text);
+            if (textBoxForFile.Text == "")
+            {
+                return;
+            }
+            if (textBoxMessage.TextLength > 255 || textBoxMessage.Text.Any(c => c > 255))
+            {
+                MessageBox.Show("The message can hold at most 255 characters, each with a code from 0 to 255.");
+                return;
+            }
+            // A 32-bit copy: the opened file stays unlocked, so it can be the save target, and
+            // SetPixel also works for palette images.
+            Bitmap bitmap;
+            using (Bitmap file = new Bitmap(textBoxForFile.Text))
+            {
+                bitmap = new Bitmap(file);
+            }
             // odczyt wszystkich pikseli
             for (int i = 0; i < bitmap.Width; i++)
             {
@@ -71,9 +87,14 @@ namespace SteganografiaCshirp
                 pictureBoxImage.ImageLocation = textBoxForFile.Text;
                 textBoxMessage.Text = "";
             }
+            bitmap.Dispose();
         }
         private void buttonRead_Click(object sender, EventArgs e)
         {
+            if (textBoxForFile.Text == "")
+            {
+                return;
+            }
             Bitmap bitmap = new Bitmap(textBoxForFile.Text);
             string message = "";
             // Odczyt dlugosci wiadomosci 
@@ -89,13 +110,13 @@ namespace SteganografiaCshirp
                     {
                         int value = (int)firstColor.R;
                         char ch = Convert.ToChar(value);
-                        // ASCII decoding turns codes above 127 into '?', so only 7-bit text reads
-                        // back unchanged.
-                        string newCh = Encoding.ASCII.GetString(new byte[] { Convert.ToByte(ch) });
+                        // Latin-1 gives back each code 0–255 as the character that Write stored.
+                        string newCh = Encoding.GetEncoding("ISO-8859-1").GetString(new byte[] { Convert.ToByte(ch) });
                         message = message + newCh;
                     }
                 }
             }
+            bitmap.Dispose();
             textBoxMessage.Text = message;
         }
         

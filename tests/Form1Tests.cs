@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -93,10 +94,19 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
-    public void ReadShowsTheHiddenMessageWithCodesAbove127AsQuestionMarks()
+    public void ReadShowsTheHiddenMessageWithCodesUpTo255()
     {
         Assert.Equal("Hi", ReadHidden('H', 'i'));
-        Assert.Equal("?", ReadHidden(200));
+        Assert.Equal("\u00C8", ReadHidden(200));
+    }
+
+    [Fact]
+    public void WriteAndReadDoNothingBeforeAFileIsOpened()
+    {
+        Find<TextBox>("textBoxMessage").Text = "Hi";
+        Find<Button>("buttonWrite").PerformClick();
+        Find<Button>("buttonRead").PerformClick();
+        Assert.Equal("Hi", Find<TextBox>("textBoxMessage").Text);
     }
 
     [Fact]
@@ -134,18 +144,33 @@ public class Form1Tests : IDisposable
                     Assert.Equal(Color.FromArgb(red, old.G, old.B), after.GetPixel(i, j));
                 }
         }
+
+        // A palette image, whose pixels SetPixel cannot change in place.
+        string palette = Path.Combine(folder, "palette.png");
+        using (Bitmap bitmap = new Bitmap(3, 3, PixelFormat.Format8bppIndexed))
+            bitmap.Save(palette);
+        Find<TextBox>("textBoxForFile").Text = palette;
+        Find<TextBox>("textBoxMessage").Text = "Hi";
+        AnswerDialog(Path.Combine(folder, "saved2.png"), "Save");
+        Find<Button>("buttonWrite").PerformClick();
+        Find<Button>("buttonRead").PerformClick();
+        Assert.Equal("Hi", Find<TextBox>("textBoxMessage").Text);
     }
 
     [Fact]
-    public void CancelledSaveWritesNoFileAndKeepsTheMessage()
+    public void CancelledSaveOrRefusedMessageWritesNoFileAndKeepsTheMessage()
     {
         string plain = MakeImage("plain.png", 3, 3);
         Find<TextBox>("textBoxForFile").Text = plain;
-        Find<TextBox>("textBoxMessage").Text = "Hi";
-        AnswerDialog(null, "Cancel");
-        Find<Button>("buttonWrite").PerformClick();
-        Assert.Equal(new[] { plain }, Directory.GetFiles(folder));
-        Assert.Equal(plain, Find<TextBox>("textBoxForFile").Text);
-        Assert.Equal("Hi", Find<TextBox>("textBoxMessage").Text);
+        // A cancelled save, a character code above 255 and a length above 255.
+        foreach (string[] message in new[] { new[] { "Hi", "Cancel" }, new[] { "Łódź", "OK" }, new[] { new string('a', 256), "OK" } })
+        {
+            Find<TextBox>("textBoxMessage").Text = message[0];
+            AnswerDialog(null, message[1]);
+            Find<Button>("buttonWrite").PerformClick();
+            Assert.Equal(new[] { plain }, Directory.GetFiles(folder));
+            Assert.Equal(plain, Find<TextBox>("textBoxForFile").Text);
+            Assert.Equal(message[0], Find<TextBox>("textBoxMessage").Text);
+        }
     }
 }
