@@ -21,7 +21,7 @@ namespace SteganografiaCshirp
             ofd.InitialDirectory = "";
             if (ofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                textBoxForFile.Text = ofd.FileName.ToString();
+                textBoxForFile.Text = ofd.FileName;
                 pictureBoxImage.ImageLocation = textBoxForFile.Text;
                 textBoxMessage.Text = "";
             }
@@ -81,7 +81,7 @@ namespace SteganografiaCshirp
             // Zapis obrazu ze zmianami do nowego pliku
             if (save.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                textBoxForFile.Text = save.FileName.ToString();
+                textBoxForFile.Text = save.FileName;
 
                 bitmap.Save(textBoxForFile.Text);
                 pictureBoxImage.ImageLocation = textBoxForFile.Text;
@@ -99,7 +99,7 @@ namespace SteganografiaCshirp
             string message = "";
             // Odczyt dlugosci wiadomosci 
             Color lastPixel = bitmap.GetPixel(bitmap.Width - 1, bitmap.Height - 1);
-            int countLenghtText = (int)lastPixel.R;
+            int countLenghtText = lastPixel.R;
 
             for (int i = 0; i < bitmap.Width; i++)
             {
@@ -108,7 +108,7 @@ namespace SteganografiaCshirp
                     Color firstColor = bitmap.GetPixel(i, j);
                     if (i < 1 && j < countLenghtText)
                     {
-                        int value = (int)firstColor.R;
+                        int value = firstColor.R;
                         char ch = Convert.ToChar(value);
                         // Latin-1 gives back each code 0–255 as the character that Write stored.
                         string newCh = Encoding.GetEncoding("ISO-8859-1").GetString(new byte[] { Convert.ToByte(ch) });
